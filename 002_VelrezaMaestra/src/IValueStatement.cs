@@ -1,0 +1,10 @@
+namespace Velreza.Maestra
+{
+    public interface IValueStatement
+    {
+        /// <summary>
+        /// The expression this statement evaluates.
+        /// </summary>
+        ValueExpression Value { get; }
+    }
+}

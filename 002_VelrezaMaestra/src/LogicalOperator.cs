@@ -1,0 +1,13 @@
+namespace Velreza.Maestra
+{
+    public enum LogicalOperator
+    {
+        And,
+        Or,
+        /// <summary>
+        /// None stands for no logical operator.
+        /// </summary>
+        Not,
+        None
+    }
+}
