@@ -1,5 +1,4 @@
 using System;
-using Velreza.Maestra.Calculators;
 
 namespace Velreza.Maestra {
     public class Event {

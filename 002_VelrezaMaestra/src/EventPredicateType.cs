@@ -10,6 +10,7 @@ namespace Velreza.Maestra
         Exit,
         State,
         Transition,
-        Return
+        Return,
+        Button
     }
 }

@@ -62,7 +62,7 @@ public 	partial class MaestraTreeParser : TreeParser
     	    try { DebugEnterDecision(3, false);
     	    switch (input.LA(1)) 
     	    {
-    	    case ASSIGN_CALL:
+    	    case ASSIGN:
     	    case CONDITION:
     	    case DEC:
     	    case INC:
@@ -70,7 +70,7 @@ public 	partial class MaestraTreeParser : TreeParser
     	        alt3 = 1;
     	        }
     	        break;
-    	    case CALL_FUNCTION:
+    	    case CALL:
     	    	{
     	        alt3 = 2;
     	        }
@@ -552,8 +552,8 @@ public 	partial class MaestraTreeParser : TreeParser
     	        alt7 = 1;
     	        }
     	        break;
-    	    case ASSIGN_CALL:
-    	    case CALL_FUNCTION:
+    	    case ASSIGN:
+    	    case CALL:
     	    case CONDITION:
     	    case DEC:
     	    case INC:
@@ -619,7 +619,7 @@ public 	partial class MaestraTreeParser : TreeParser
     	                // Renumbering tokens so that, for example, CONDITION..DEC or
     	                // RETURN..SEND_TEXT take in other types would change which nodes count as
     	                // statements.
-    	                if ( (LA4_1 == ASSIGN_CALL || LA4_1 == CALL_FUNCTION || (LA4_1 >= CONDITION && LA4_1 <= DEC) || LA4_1 == INC || LA4_1 == OPEN_BOOK || LA4_1 == PRESS || LA4_1 == QUIT || (LA4_1 >= RETURN && LA4_1 <= SEND_TEXT) || LA4_1 == WAIT) )
+    	                if ( (LA4_1 == ASSIGN || LA4_1 == CALL || (LA4_1 >= CONDITION && LA4_1 <= DEC) || LA4_1 == INC || LA4_1 == OPEN_BOOK || LA4_1 == PRESS || LA4_1 == QUIT || (LA4_1 >= RETURN && LA4_1 <= SEND_TEXT) || LA4_1 == WAIT) )
     	                {
     	                    alt4 = 1;
     	                }
@@ -762,6 +762,7 @@ public 	partial class MaestraTreeParser : TreeParser
     	          	// alternatives return the same type. If the statement rule failed and
     	          	// recovered, its result is null and that null is still added.
     	          	block_stack.Peek().current.Add((singleStatement14 != null ? ((MaestraTreeParser.singleStatement_return)singleStatement14).result : null));
+    	          	retval.result = block_stack.Peek().current;
     	          	
     	        }
     	        DebugLocation(53, 64);

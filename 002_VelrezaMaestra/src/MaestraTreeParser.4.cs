@@ -4,7 +4,6 @@ using Antlr.Runtime.Tree;
 
 namespace Velreza.Maestra {
 #line 1 ""
-using Velreza.Maestra.PathLanguage;
 
 #line 20 "Antlr_generated/InteractiveMaestraTreeParser.cs"
 #line 25 "Maestra.g"
@@ -146,7 +145,7 @@ using Velreza.Maestra.PathLanguage;
 				// MainBody is the optional unguarded eventBody. When no eventBody follows the
 				// guards, eventBody2 stays null and MainBody is set to default(Body), so a body
 				// made only of guarded branches ends up with a null MainBody.
-				onBody_stack.Peek().current.MainBody = (eventBody2 != null ? ((MaestraTreeParser.eventBody_return)eventBody2).result : default(Velreza.Maestra.Body)); retval.result = onBody_stack.Peek().current;
+				onBody_stack.Peek().current.MainBody = (eventBody2 != null ? ((MaestraTreeParser.eventBody_return)eventBody2).result : (StatementBlock)null); retval.result = onBody_stack.Peek().current;
 				}
 				if ( state.backtracking==0 ) {
 				}
@@ -304,7 +303,7 @@ using Velreza.Maestra.PathLanguage;
 					        // scope stack. This rule therefore requires an enclosing
 					        // singleOnStatement scope, and Peek would throw on an empty stack.
 					        // Clauses are kept in source order.
-					        singleOnStatement_stack.Peek().current.ThenClauses.Add(new ThenClause(Script, (eventBody5 != null ? ((MaestraTreeParser.eventBody_return)eventBody5).result : default(Velreza.Maestra.Body))));
+					        singleOnStatement_stack.Peek().current.ThenClauses.Add(new ThenClause(Script, (eventBody5 != null ? ((MaestraTreeParser.eventBody_return)eventBody5).result : (StatementBlock)null)));
 					}
 					if ( state.backtracking==0 ) {
 					}

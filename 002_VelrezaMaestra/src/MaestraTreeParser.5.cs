@@ -151,10 +151,13 @@ public partial class MaestraTreeParser : TreeParser {
         try
         {
             int alt20 = 5;
-            // The prediction table chooses among the five alternatives before anything is
-            // consumed. The two NOT forms share a leading token, so the choice depends on what
-            // sits under the NOT node.
-            alt20 = dfa20.Predict(input);
+            // The choice is made before anything is consumed. The two NOT forms share a leading
+            // token, so the choice depends on what sits under the NOT node (LA(2) is DOWN).
+            int LA20_0 = input.LA(1);
+            int LA20_2 = input.LA(3);
+            if (LA20_0 == AND) alt20 = 1;
+            else if (LA20_0 == OR) alt20 = 2;
+            else if (LA20_0 == NOT) alt20 = (LA20_2 == AND || LA20_2 == OR || LA20_2 == NOT) ? 3 : 4;
             switch (alt20)
             {
                 case 1 :

@@ -57,7 +57,7 @@ namespace Velreza.Maestra {
                     // graph/Script.g:693:3: ( ^( EQUAL x= value y= value ) | ^( NE x= value y= value ) | ^( GE x= value y= value ) | ^( GEQ x= value y= value ) | ^( LE x= value y= value ) | ^( LEQ x= value y= value ) | value )
                     int alt22 = 7;
                     try {
-                        DebugEnterDecision(22, decisionCanBacktrack[22]);
+                        DebugEnterDecision(22, false);
                         // The choice is decided by the single root token. The six operator tokens
                         // each select a two-operand form, and the literal and ID tokens select the
                         // bare-value form.
@@ -521,6 +521,8 @@ namespace Velreza.Maestra {
         /// Handles a repeat clause. It has no return value of its own and records its effect by
         /// side effect on the current block.
         /// </summary>
+        partial void LeaveRule(string ruleName, int ruleIndex);
+
         [GrammarRule("repeat")]
         private AstTreeRuleReturnScope<CommonTree, CommonTree> repeat() {
             AstTreeRuleReturnScope<CommonTree, CommonTree> retval = new AstTreeRuleReturnScope<CommonTree, CommonTree>();
@@ -546,21 +548,22 @@ namespace Velreza.Maestra {
                     // graph/Script.g:1508:3: ( REPEAT^ v= value | ^( REPEAT e= eventPredicate ) )
                     int alt23 = 2;
                     try {
-                        DebugEnterDecision(23, decisionCanBacktrack[23]);
+                        DebugEnterDecision(23, false);
                         int LA23_0 = input.LA(1);
 
-                        // A REPEAT node is followed by DOWN only when it has children, so a DOWN
-                        // at the second position selects the event-predicate form ^(REPEAT
-                        // eventPredicate). A literal or ID there means REPEAT took the value form
-                        // instead. Any other token is a NoViableAlt.
+                        // Both forms are ^(REPEAT x), so the child after DOWN decides: a literal
+                        // or ID selects the count form ^(REPEAT value), anything else the
+                        // event-predicate form ^(REPEAT eventPredicate).
                         if ( (LA23_0 == REPEAT) )
                         {
                             int LA23_1 = input.LA(2);
+                            int LA23_2 = input.LA(3);
+                            bool isValue = (LA23_2 >= FALSE && LA23_2 <= FLOAT) || LA23_2 == ID || LA23_2 == INT || LA23_2 == STRING || LA23_2 == TRUE;
 
-                            if ( (LA23_1 == TokenTypes.Down) ) {
+                            if ( (LA23_1 == TokenTypes.Down) && !isValue ) {
                                 alt23 = 2;
                             }
-                            else if ( ((LA23_1 >= FALSE && LA23_1 <= FLOAT) || LA23_1 == ID || LA23_1 == INT || LA23_1 == STRING || LA23_1 == TRUE) )
+                            else if ( (LA23_1 == TokenTypes.Down) && isValue )
                             {
                                 alt23 = 1;
                             }
@@ -606,6 +609,7 @@ namespace Velreza.Maestra {
                     	    root_0 = (CommonTree)adaptor.BecomeRoot(REPEAT67_tree, root_0);
                     	    }
 
+                    	    Match(input, TokenTypes.Down, null); if (state.failed) return retval;
                     	    DebugLocation(1509, 14);
                     	    _last = (CommonTree)input.LT(1);
                     	    PushFollow(Follow._value_in_repeat1055);
@@ -613,6 +617,7 @@ namespace Velreza.Maestra {
                     	    PopFollow();
                     	    if (state.failed) return retval;
                     	    if ( state.backtracking == 0 ) adaptor.AddChild(root_0, v.Tree);
+                    	    Match(input, TokenTypes.Up, null); if (state.failed) return retval;
 
 
                     	    DebugLocation(1510, 6);

@@ -210,7 +210,7 @@ namespace  Velreza.Maestra
 
             	    // MaestraTreeParser.g3:62:5: m= mainStatement
             	    {
-            	    	IToken fi1=input.LT(1);
+            	    	object fi1=input.LT(1);
             	    	PushFollow(Follow._mainStatement_in_script49);
             	    	m = mainStatement();
             	    	PopFollow();
@@ -294,7 +294,7 @@ namespace  Velreza.Maestra
             	        {
             	        	root_0 = (CommonTree)adaptor.Nil();
 
-            	        	IToken fi2=input.LT(1);
+            	        	object fi2=input.LT(1);
             	        	PushFollow(Follow._defineState_in_mainStatement61);
             	        	defineState1 = defineState();
             	        	PopFollow();
@@ -311,7 +311,7 @@ namespace  Velreza.Maestra
             	        {
             	        	root_0 = (CommonTree)adaptor.Nil();
 
-            	        	IToken fi3=input.LT(1);
+            	        	object fi3=input.LT(1);
             	        	PushFollow(Follow._include_in_mainStatement68);
             	        	include2 = include();
             	        	PopFollow();
@@ -328,7 +328,7 @@ namespace  Velreza.Maestra
             	        {
             	        	root_0 = (CommonTree)adaptor.Nil();
 
-            	        	IToken fi4=input.LT(1);
+            	        	object fi4=input.LT(1);
             	        	PushFollow(Follow._singleStatement_in_mainStatement75);
             	        	singleStatement3 = singleStatement();
             	        	PopFollow();

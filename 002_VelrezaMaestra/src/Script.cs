@@ -27,8 +27,7 @@ namespace Velreza.Maestra
         internal readonly Stack<Frame> Stack = new Stack<Frame>();
 
         /// <summary>
-        /// MinValue until the first match, so the idle time measured in the wait loop starts out
-        /// large.
+        /// Set when the run starts and at every match; the wait loop measures the idle time from it.
         /// </summary>
         DateTime lastEventMatch = DateTime.MinValue;
 
@@ -54,7 +53,7 @@ namespace Velreza.Maestra
             Script = this;
 
             // Create a new statement block head
-            MainBody = new StatementBlock(this, null);
+            MainBody = new StatementBlock(this);
         }
 
         public bool ShouldQuit { get; set; }
@@ -293,6 +292,7 @@ namespace Velreza.Maestra
 
             // Always start fresh
             eventsToWaitFor.Clear();
+            lastEventMatch = DateTime.Now;
 
             // A state named "Default" becomes the global frame itself, so its handlers stay active
             // at the bottom of the stack.
@@ -340,9 +340,7 @@ namespace Velreza.Maestra
                 var waitForEvents = WaitForEvents();
                 do
                 {
-                    // TimeSpan.Seconds is only the seconds part, 0 to 59; 75 seconds of waiting
-                    // reads as 15 here.
-                    var secondsSpentWaiting = (DateTime.Now.Subtract(lastEventMatch)).Seconds;
+                    var secondsSpentWaiting = (DateTime.Now.Subtract(lastEventMatch)).TotalSeconds;
                     if (secondsSpentWaiting > TimeoutSeconds)
                     {
                         Log(string.Format("SCRIPT TIMEDOUT. Did not match an event for {0} seconds.", secondsSpentWaiting));

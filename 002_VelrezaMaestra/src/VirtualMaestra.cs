@@ -100,6 +100,10 @@ namespace Velreza.Maestra
                 {
                     Script.LogError("Error: " + e);
                 }
+                if (Script.TimedOut)
+                {
+                    ScriptTimedOut();
+                }
                 Script.Log("Script Done!");
                 // Set on every exit path, including exceptions, because both waiting loops on the
                 // pumping thread spin on it.
@@ -200,7 +204,7 @@ namespace Velreza.Maestra
                 while (scriptEvents.Count > 0)
                 {
                     Event evt = scriptEvents.Dequeue();
-                    if ((evt.EventType == EventType.Incoming) && (evt.MaestraEventType == MaestraEventType.Button) && (evt.Id.Equals(buttonId)))
+                    if ((evt.EventType == EventType.Incoming) && (evt.MaestraEventType == EventPredicateType.Button) && (evt.Id.Equals(buttonId)))
                     {
                         ret = true;
                     }

@@ -1,0 +1,22 @@
+namespace Velreza.Maestra
+{
+    /// <summary>
+    /// A guarded body of an ON handler: the block runs when the condition holds.
+    /// </summary>
+    public class ConditionalEventBody : AstNode
+    {
+        public ConditionalExpression Condition { get; private set; }
+        public StatementBlock Block { get; private set; }
+
+        public ConditionalEventBody(Script script, ConditionalExpression condition, StatementBlock block) : base(script)
+        {
+            Condition = condition;
+            Block = block;
+        }
+
+        public override string ToString()
+        {
+            return string.Format("[{0}] {1}", Condition, Block != null ? Block.StatementsToString() : "");
+        }
+    }
+}
