@@ -250,6 +250,11 @@ public abstract class TextPlugin
 	
 	public static void TearDownDialog()
 	{
+		if (_dialog != null)
+		{
+			_dialog.DoTearDown();
+			_dialog = null;
+		}
 	}
 	
 	/// <summary>
@@ -289,6 +294,11 @@ public abstract class TextPlugin
 	
 	public static void TearDownReader()
 	{
+		if (_reader != null)
+		{
+			_reader.DoTearDown();
+			_reader = null;
+		}
 	}
 	
 	public static TextPlugin Wheel
@@ -308,6 +318,11 @@ public abstract class TextPlugin
 	
 	public static void TearDownWheel()
 	{
+		if (_wheel != null)
+		{
+			_wheel.DoTearDown();
+			_wheel = null;
+		}
 	}
 	
 	/// <summary>

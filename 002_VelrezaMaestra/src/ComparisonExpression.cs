@@ -71,9 +71,10 @@ namespace Velreza.Maestra
                     // An Id operand is resolved to the value it names before it is tested.
                     if (op1.Type == ValueType.Id)
                     {
-                        op1 = Operand1.GetValue() as ValueExpression;
+                        // An unknown Id counts as 0, as it evaluates in ValueExpression.
+                        op1 = Script.GetValueForId(Operand1.Value) ?? new ValueExpression(Script, ValueType.Int, "0");
                     }
-                    switch (Operand1.Type)
+                    switch (op1.Type)
                     {
                         case ValueType.String:
                             yield return false;

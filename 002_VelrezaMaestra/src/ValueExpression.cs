@@ -36,8 +36,8 @@ namespace Velreza.Maestra
         }
 
         /// <summary>
-        /// Unwraps only the first value the evaluator yields. The (T) cast is an unboxing cast, so
-        /// T must match the boxed type exactly.
+        /// Unwraps only the first value the evaluator yields, converted to T, so an Int can be read
+        /// as a double and a Float as an int.
         /// </summary>
         public object GetValue()
         {
@@ -51,7 +51,7 @@ namespace Velreza.Maestra
                 enumerator.MoveNext();
                 if (enumerator.Current == null)
                     return default(T);
-                return (T)enumerator.Current;
+                return (T)Convert.ChangeType(enumerator.Current, typeof(T));
             }
             return default(T);
         }

@@ -20,7 +20,7 @@ namespace Velreza.Maestra
         public override IEnumerator<object> Evaluate()
         {
             LogEvaluating();
-            // Float values must already be boxed ints here.
+            // A Float value is converted to whole seconds.
             int secs = Value.GetValue<int>();
             Log("Waiting for " + secs + " seconds");
             var start = DateTime.Now;
