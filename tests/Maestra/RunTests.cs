@@ -160,7 +160,6 @@ namespace Velreza.Tests.Maestra
                 goto S;", "a", "b", "b");
             Assert.Equal(new[] { "a" }, app.Actions);
         }
-    
 
         [Fact]
         public void PressWaitsUntilTheButtonIsPressed()
