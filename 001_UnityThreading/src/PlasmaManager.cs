@@ -17,15 +17,7 @@ public class PlasmaManager : MonoBehaviour
 
 	public void itemInformationListReceived( string json )
 	{
-		var param = json.hashtableFromJson();
-		if( param.ContainsKey( "itemList" ) )
-		{
-			var itemList = new List<PlasmaItem>();
-			foreach( Hashtable ht in (ArrayList)param["itemList"] )
-				itemList.Add( new PlasmaItem( ht ) );
-			param["itemList"] = itemList;
-		}
-
+		var param = withItemList( json, ht => new PlasmaItem( ht ) );
 		if( itemInformationListReceivedEvent != null )
 			itemInformationListReceivedEvent( param );
 	}
@@ -33,15 +25,7 @@ public class PlasmaManager : MonoBehaviour
 
 	public void purchasedItemInformationListReceived( string json )
 	{
-		var param = json.hashtableFromJson();
-		if( param.ContainsKey( "itemList" ) )
-		{
-			var itemList = new List<PlasmaPurchasedItem>();
-			foreach( Hashtable ht in (ArrayList)param["itemList"] )
-				itemList.Add( new PlasmaPurchasedItem( ht ) );
-			param["itemList"] = itemList;
-		}
-
+		var param = withItemList( json, ht => new PlasmaPurchasedItem( ht ) );
 		if( purchasedItemInformationListReceivedEvent != null )
 			purchasedItemInformationListReceivedEvent( param );
 	}
@@ -55,5 +39,22 @@ public class PlasmaManager : MonoBehaviour
 
 		if( onPurchaseItemFinishedEvent != null )
 			onPurchaseItemFinishedEvent( param );
+	}
+
+
+	/// <summary>
+	/// Parses the answer and turns its "itemList" array into a typed list.
+	/// </summary>
+	private static Hashtable withItemList<T>( string json, Func<Hashtable, T> toItem )
+	{
+		var param = json.hashtableFromJson();
+		if( param.ContainsKey( "itemList" ) )
+		{
+			var itemList = new List<T>();
+			foreach( Hashtable ht in (ArrayList)param["itemList"] )
+				itemList.Add( toItem( ht ) );
+			param["itemList"] = itemList;
+		}
+		return param;
 	}
 }
