@@ -11,7 +11,6 @@ namespace UnityEngine
 		OSXEditor,
 		OSXPlayer,
 		WindowsPlayer,
-		WindowsEditor,
 		IPhonePlayer,
 		Android,
 		LinuxPlayer
@@ -25,9 +24,7 @@ namespace UnityEngine
 
 	public enum ScaleMode
 	{
-		StretchToFill,
-		ScaleAndCrop,
-		ScaleToFit
+		ScaleAndCrop
 	}
 
 	public enum TextAlignment
@@ -66,14 +63,12 @@ namespace UnityEngine
 		public float r;
 		public float g;
 		public float b;
-		public float a;
 
 		public Color(float r, float g, float b)
 		{
 			this.r = r;
 			this.g = g;
 			this.b = b;
-			a = 1f;
 		}
 
 		public static Color black { get { return new Color(0f, 0f, 0f); } }
