@@ -105,8 +105,8 @@ namespace Velreza.Maestra
             LogEvaluating();
 
             Log("Count: " + List.Count + " Starting at: " + lastEvaledStatement);
-            // A saved index part way through the list means this run resumes a deferred list,
-            // whose frame is popped once all clauses finish.
+            // A saved index part way through the list means this run resumes a deferred list. Once
+            // all clauses finish, a nested handler's frame is popped; a state's own frame stays.
             bool recovering = lastEvaledStatement > 0 && lastEvaledStatement < List.Count;
             if (lastEvaledStatement == List.Count){
                 Log("NOTHING TO DO");
@@ -127,7 +127,7 @@ namespace Velreza.Maestra
                 if (yieldBreak)
                     yield break;
             }
-            if (recovering)
+            if (recovering && !(Script.Stack.Peek() is StateFrame))
                 Script.PopFrame("ThenClauseRecovery");
             Log("ThenClauses completed");
         }

@@ -57,15 +57,17 @@ namespace Velreza.Tests.Maestra
                 state Main(greeting) {
                     on entry then sendText greeting;
                     on event go then push Sub(""x"", 2) then sendText ""back"";
+                    on event ping then sendText ""pong"";
+                    on exit then sendText ""left main"";
                 }
                 state Sub(name, n) {
                     on entry then sendText name then sendText n;
                     on event done then return;
                     on exit then sendText ""left sub"";
                 }
-                goto Start;", "go", "done");
+                goto Start;", "go", "done", "ping");
 
-            Assert.Equal(new[] { "left start", "hi", "x", "2", "left sub", "back" }, app.Actions);
+            Assert.Equal(new[] { "left start", "hi", "x", "2", "left sub", "back", "pong" }, app.Actions);
         }
 
         [Fact]
