@@ -120,7 +120,7 @@ namespace Velreza.Maestra
                     break;
 
                 // An outgoing event blocks until the script has produced an action with a matching
-                // id. Nothing limits the wait, so a script that never emits it hangs the run.
+                // id, or until the script has ended without it.
                 if (evt.EventType == EventType.Outgoing)
                 {
                     Script.Log("********************* Waiting for " + evt);
@@ -144,7 +144,7 @@ namespace Velreza.Maestra
                             }
                         }
                         System.Threading.Thread.Sleep(100);
-                    } while (!foundEvt);
+                    } while (!foundEvt && !done);
 
                 }
                 else if (evt.EventType == EventType.Incoming)

@@ -1,4 +1,3 @@
-using System.Linq;
 using Velreza.Maestra;
 using Xunit;
 
@@ -44,8 +43,9 @@ namespace Velreza.Tests.Maestra
         {
             var maestra = new VirtualMaestra();
 
-            maestra.RunTest(Script, Events(Enumerable.Repeat("Event:other", 80).ToArray()));
+            var run = System.Threading.Tasks.Task.Run(() => maestra.RunTest(Script, Events("Hello", "Bye")));
 
+            Assert.True(run.Wait(System.TimeSpan.FromSeconds(30)));
             Assert.True(maestra.ScriptDidTimeout);
         }
 
