@@ -62,8 +62,8 @@ namespace Velreza.Maestra
                 case ComparisonOperator.LessThanOrEqual:
                     yield return Operand1 <= Operand2;
                     break;
-                // For a single operand, String is always false, Int is true above 0, Float is true
-                // above 1, and Bool stands as itself.
+                // For a single operand, String is always false, Int and Float are true above 0, and
+                // Bool stands as itself.
                 case ComparisonOperator.None:
                     // treat non-ids as their type
                     var op1 = Operand1;
@@ -83,7 +83,7 @@ namespace Velreza.Maestra
                             yield return op1.GetValue<int>() > 0;
                             break;
                         case ValueType.Float:
-                            yield return op1.GetValue<double>() > 1;
+                            yield return op1.GetValue<double>() > 0;
                             break;
                         case ValueType.Bool:
                             yield return op1.GetValue<bool>();

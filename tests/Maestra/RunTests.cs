@@ -109,6 +109,7 @@ namespace Velreza.Tests.Maestra
             Assert.Equal(true, ValueAfter(values + "r = [not one == 2 and (zero or yes)];", "r"));
             Assert.Equal(false, ValueAfter(values + "r = [zero or unknown or not yes];", "r"));
             Assert.Equal(true, ValueAfter(values + "r = [not (zero and yes)];", "r"));
+            Assert.Equal(true, ValueAfter(values + "half = 0.5; r = [half];", "r"));
         }
 
         [Fact]
