@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Velreza.Maestra
 {
     /// <summary>
@@ -12,6 +14,17 @@ namespace Velreza.Maestra
         {
             Condition = condition;
             Block = block;
+        }
+
+        /// <summary>
+        /// Both parts are checked even when the first one fails, so every error gets collected.
+        /// </summary>
+        public override bool Verify(List<ParseError> errors)
+        {
+            bool result = Condition.Verify(errors);
+            if (Block != null && !Block.Verify(errors))
+                result = false;
+            return result;
         }
 
         public override string ToString()

@@ -79,9 +79,9 @@ namespace Velreza.Maestra
         public override bool Verify(List<ParseError> errors)
         {
             bool result = true;
-            // Errors from MainBody are added to the list, but they leave the result unchanged.
-            if (MainBody != null)
-                MainBody.Verify(errors);
+            // MainBody and every guarded body are checked, so all their errors get collected.
+            if (MainBody != null && !MainBody.Verify(errors))
+                result = false;
 
             if (!base.Verify(errors))
                 result = false;

@@ -87,7 +87,15 @@ namespace Velreza.Tests.Maestra
 
             Assert.Equal(new[] { "2: State Nowhere is not defined.", "4: More than one entry transition defined. Only one allowed.", "4: More than one exit transition defined. Only one allowed." },
                 errors.Select(e => e.Message));
+            foreach (var body in new[] { "goto Nowhere;", "[true] goto Nowhere;" })
+            {
+                errors.Clear();
+                Assert.False(ParseTests.Parse("state S { on entry then " + body + " } goto S;").Verify(errors));
+                Assert.Contains(errors, e => e.Message.EndsWith("State Nowhere is not defined."));
+            }
+            errors.Clear();
             Assert.True(ParseTests.Parse("goto S; state S { on entry then quit; }").Verify(errors));
+            Assert.Empty(errors);
         }
 
         [Fact]
