@@ -152,6 +152,8 @@ namespace Velreza.Maestra
             Log("Popping frame: " + Stack.Count + " " + msg + " ");
 
             var poppedFrame = Stack.Pop();
+            if (poppedFrame == LastStateFrame)
+                LastStateFrame = Stack.OfType<StateFrame>().FirstOrDefault();
             return poppedFrame.ThenClauses;
         }
 

@@ -56,7 +56,7 @@ namespace Velreza.Tests.Maestra
                 }
                 state Main(greeting) {
                     on entry then sendText greeting;
-                    on event go then push Sub(""x"", 2) then sendText ""back"";
+                    on event go then push Sub(""x"", 2) then sendText greeting;
                     on event ping then sendText ""pong"";
                     on exit then sendText ""left main"";
                 }
@@ -67,7 +67,7 @@ namespace Velreza.Tests.Maestra
                 }
                 goto Start;", "go", "done", "ping");
 
-            Assert.Equal(new[] { "left start", "hi", "x", "2", "left sub", "back", "pong" }, app.Actions);
+            Assert.Equal(new[] { "left start", "hi", "x", "2", "left sub", "hi", "pong" }, app.Actions);
         }
 
         [Fact]
