@@ -110,17 +110,7 @@ namespace Velreza.Maestra
 
                 // Add frame containing variables to the stack
                 Stack.Push(LastStateFrame);
-
-                foreach (OnStatement statement in newState.Body.List)
-                {
-                    if (statement.Predicate.Type == EventPredicateType.Event
-                        || statement.Predicate.Type == EventPredicateType.State
-                        || statement.Predicate.Type == EventPredicateType.Transition)
-                    {
-                        // Register event handlers for the frame
-                        Stack.Peek().EventHandlers.Add(statement);    
-                    }
-                }
+                RegisterHandlers(LastStateFrame, newState);
 
                 Log("Pushing new state frame {0} : {1} ", newState.Name, Stack.Count);
                 return;
@@ -128,6 +118,20 @@ namespace Velreza.Maestra
             
             Stack.Push(new Frame());
             Log("Pushing new frame: " + Stack.Count);
+        }
+
+        private static void RegisterHandlers(Frame frame, StateDefinition state)
+        {
+            foreach (OnStatement statement in state.Body.List)
+            {
+                if (statement.Predicate.Type == EventPredicateType.Event
+                    || statement.Predicate.Type == EventPredicateType.State
+                    || statement.Predicate.Type == EventPredicateType.Transition)
+                {
+                    // Register event handlers for the frame
+                    frame.EventHandlers.Add(statement);    
+                }
+            }
         }
 
         /// <summary>
@@ -303,6 +307,7 @@ namespace Velreza.Maestra
             if (defaultState != null)
             {
                 globalFrame = new StateFrame(defaultState);
+                RegisterHandlers(globalFrame, defaultState);
             }
             else
             {
@@ -365,8 +370,8 @@ namespace Velreza.Maestra
         }
 
         /// <summary>
-        /// Takes at most one event per call and runs only the first handler in the top frame that
-        /// matches it.
+        /// Takes at most one event per call and runs only the first handler in the top frame, or
+        /// failing that in the global frame, that matches it.
         /// </summary>
         IEnumerator<object> SendNextEvent()
         {
@@ -382,7 +387,8 @@ namespace Velreza.Maestra
                 {
                     // Look for events in the current state definition.
                     bool matchFound = false;
-                    foreach (OnStatement eventHandler in stateFrame.EventHandlers)
+                    // The global frame's handlers answer what no handler of the top frame matches.
+                    foreach (OnStatement eventHandler in stateFrame.EventHandlers.Concat(globalFrame.EventHandlers))
                     {
                         if (!currentEvent.Matches(eventHandler.Predicate))
                         {

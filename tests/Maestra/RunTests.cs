@@ -71,6 +71,23 @@ namespace Velreza.Tests.Maestra
         }
 
         [Fact]
+        public void DefaultHandlersAnswerWhatTheCurrentStateDoesNot()
+        {
+            var app = Run(@"
+                state Default {
+                    on event anywhere then sendText ""default"";
+                    on event bye then sendText ""default bye"";
+                }
+                state Game {
+                    on entry then sendText ""hi"";
+                    on event bye then sendText ""bye"";
+                }
+                goto Game;", "anywhere", "bye");
+
+            Assert.Equal(new[] { "hi", "default", "bye" }, app.Actions);
+        }
+
+        [Fact]
         public void VerifyReportsUndefinedStatesAndDuplicateHandlers()
         {
             var script = ParseTests.Parse(@"
