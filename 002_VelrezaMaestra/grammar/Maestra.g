@@ -258,7 +258,7 @@ FLOAT
     ;
 
 COMMENT
-    : '//' ~('\n'|'\r')* '\r'? '\n' {$channel=Hidden;}
+    : '//' ~('\n'|'\r')* {$channel=Hidden;}
     | '/*' ( options {greedy=false;} : . )* '*/' {$channel=Hidden;}
     ;
 

@@ -8,7 +8,7 @@
 // </auto-generated>
 //------------------------------------------------------------------------------
 
-// $ANTLR 3.5.3 Maestra.g 2026-12-14 11:31:08
+// $ANTLR 3.5.3 Maestra.g 2026-12-14 12:57:18
 
 // The variable 'variable' is assigned but its value is never used.
 #pragma warning disable 219
@@ -2074,42 +2074,42 @@ public partial class MaestraLexer : Antlr.Runtime.Lexer
 		{
 			int _type = COMMENT;
 			int _channel = DefaultTokenChannel;
-			// Maestra.g:261:5: ( '//' (~ ( '\\n' | '\\r' ) )* ( '\\r' )? '\\n' | '/*' ( options {greedy=false; } : . )* '*/' )
-			int alt13=2;
-			try { DebugEnterDecision(13, false);
-			int LA13_1 = input.LA(1);
+			// Maestra.g:261:5: ( '//' (~ ( '\\n' | '\\r' ) )* | '/*' ( options {greedy=false; } : . )* '*/' )
+			int alt12=2;
+			try { DebugEnterDecision(12, false);
+			int LA12_1 = input.LA(1);
 
-			if ((LA13_1=='/'))
+			if ((LA12_1=='/'))
 			{
-				int LA13_2 = input.LA(2);
+				int LA12_2 = input.LA(2);
 
-				if ((LA13_2=='/'))
+				if ((LA12_2=='/'))
 				{
-					alt13 = 1;
+					alt12 = 1;
 				}
-				else if ((LA13_2=='*'))
+				else if ((LA12_2=='*'))
 				{
-					alt13 = 2;
+					alt12 = 2;
 				}
 				else
 				{
-					NoViableAltException nvae = new NoViableAltException("", 13, 1, input, 2);
+					NoViableAltException nvae = new NoViableAltException("", 12, 1, input, 2);
 					DebugRecognitionException(nvae);
 					throw nvae;
 				}
 			}
 			else
 			{
-				NoViableAltException nvae = new NoViableAltException("", 13, 0, input, 1);
+				NoViableAltException nvae = new NoViableAltException("", 12, 0, input, 1);
 				DebugRecognitionException(nvae);
 				throw nvae;
 			}
-			} finally { DebugExitDecision(13); }
-			switch (alt13)
+			} finally { DebugExitDecision(12); }
+			switch (alt12)
 			{
 			case 1:
 				DebugEnterAlt(1);
-				// Maestra.g:261:7: '//' (~ ( '\\n' | '\\r' ) )* ( '\\r' )? '\\n'
+				// Maestra.g:261:7: '//' (~ ( '\\n' | '\\r' ) )*
 				{
 				DebugLocation(261, 7);
 				Match("//"); 
@@ -2154,35 +2154,6 @@ public partial class MaestraLexer : Antlr.Runtime.Lexer
 				} finally { DebugExitSubRule(10); }
 
 				DebugLocation(261, 26);
-				// Maestra.g:261:26: ( '\\r' )?
-				int alt11=2;
-				try { DebugEnterSubRule(11);
-				try { DebugEnterDecision(11, false);
-				int LA11_1 = input.LA(1);
-
-				if ((LA11_1=='\r'))
-				{
-					alt11 = 1;
-				}
-				} finally { DebugExitDecision(11); }
-				switch (alt11)
-				{
-				case 1:
-					DebugEnterAlt(1);
-					// Maestra.g:261:26: '\\r'
-					{
-					DebugLocation(261, 26);
-					Match('\r'); 
-
-					}
-					break;
-
-				}
-				} finally { DebugExitSubRule(11); }
-
-				DebugLocation(261, 32);
-				Match('\n'); 
-				DebugLocation(261, 37);
 				_channel=Hidden;
 
 				}
@@ -2196,36 +2167,36 @@ public partial class MaestraLexer : Antlr.Runtime.Lexer
 
 				DebugLocation(262, 12);
 				// Maestra.g:262:12: ( options {greedy=false; } : . )*
-				try { DebugEnterSubRule(12);
+				try { DebugEnterSubRule(11);
 				while (true)
 				{
-					int alt12=2;
-					try { DebugEnterDecision(12, false);
-					int LA12_1 = input.LA(1);
+					int alt11=2;
+					try { DebugEnterDecision(11, false);
+					int LA11_1 = input.LA(1);
 
-					if ((LA12_1=='*'))
+					if ((LA11_1=='*'))
 					{
-						int LA12_2 = input.LA(2);
+						int LA11_2 = input.LA(2);
 
-						if ((LA12_2=='/'))
+						if ((LA11_2=='/'))
 						{
-							alt12 = 2;
+							alt11 = 2;
 						}
-						else if (((LA12_2>='\u0000' && LA12_2<='.')||(LA12_2>='0' && LA12_2<='\uFFFF')))
+						else if (((LA11_2>='\u0000' && LA11_2<='.')||(LA11_2>='0' && LA11_2<='\uFFFF')))
 						{
-							alt12 = 1;
+							alt11 = 1;
 						}
 
 
 					}
-					else if (((LA12_1>='\u0000' && LA12_1<=')')||(LA12_1>='+' && LA12_1<='\uFFFF')))
+					else if (((LA11_1>='\u0000' && LA11_1<=')')||(LA11_1>='+' && LA11_1<='\uFFFF')))
 					{
-						alt12 = 1;
+						alt11 = 1;
 					}
 
 
-					} finally { DebugExitDecision(12); }
-					switch ( alt12 )
+					} finally { DebugExitDecision(11); }
+					switch ( alt11 )
 					{
 					case 1:
 						DebugEnterAlt(1);
@@ -2238,14 +2209,14 @@ public partial class MaestraLexer : Antlr.Runtime.Lexer
 						break;
 
 					default:
-						goto loop12;
+						goto loop11;
 					}
 				}
 
-				loop12:
+				loop11:
 					;
 
-				} finally { DebugExitSubRule(12); }
+				} finally { DebugExitSubRule(11); }
 
 				DebugLocation(262, 45);
 				Match("*/"); 
@@ -2289,22 +2260,22 @@ public partial class MaestraLexer : Antlr.Runtime.Lexer
 			{
 			DebugLocation(265, 14);
 			// Maestra.g:265:14: ( SPACE | '\\r' | '\\n' )+
-			int cnt14=0;
-			try { DebugEnterSubRule(14);
+			int cnt13=0;
+			try { DebugEnterSubRule(13);
 			while (true)
 			{
-				int alt14=2;
-				try { DebugEnterDecision(14, false);
-				int LA14_1 = input.LA(1);
+				int alt13=2;
+				try { DebugEnterDecision(13, false);
+				int LA13_1 = input.LA(1);
 
-				if (((LA14_1>='\t' && LA14_1<='\n')||LA14_1=='\r'||LA14_1==' '))
+				if (((LA13_1>='\t' && LA13_1<='\n')||LA13_1=='\r'||LA13_1==' '))
 				{
-					alt14 = 1;
+					alt13 = 1;
 				}
 
 
-				} finally { DebugExitDecision(14); }
-				switch (alt14)
+				} finally { DebugExitDecision(13); }
+				switch (alt13)
 				{
 				case 1:
 					DebugEnterAlt(1);
@@ -2318,19 +2289,19 @@ public partial class MaestraLexer : Antlr.Runtime.Lexer
 					break;
 
 				default:
-					if (cnt14 >= 1)
-						goto loop14;
+					if (cnt13 >= 1)
+						goto loop13;
 
-					EarlyExitException eee14 = new EarlyExitException( 14, input );
-					DebugRecognitionException(eee14);
-					throw eee14;
+					EarlyExitException eee13 = new EarlyExitException( 13, input );
+					DebugRecognitionException(eee13);
+					throw eee13;
 				}
-				cnt14++;
+				cnt13++;
 			}
-			loop14:
+			loop13:
 				;
 
-			} finally { DebugExitSubRule(14); }
+			} finally { DebugExitSubRule(13); }
 
 			DebugLocation(265, 37);
 			_channel=Hidden;
@@ -2371,25 +2342,25 @@ public partial class MaestraLexer : Antlr.Runtime.Lexer
 			Match('\"'); 
 			DebugLocation(268, 14);
 			// Maestra.g:268:14: ( ESC_SEQ |~ ( '\\\\' | '\"' ) )*
-			try { DebugEnterSubRule(15);
+			try { DebugEnterSubRule(14);
 			while (true)
 			{
-				int alt15=3;
-				try { DebugEnterDecision(15, false);
-				int LA15_1 = input.LA(1);
+				int alt14=3;
+				try { DebugEnterDecision(14, false);
+				int LA14_1 = input.LA(1);
 
-				if ((LA15_1=='\\'))
+				if ((LA14_1=='\\'))
 				{
-					alt15 = 1;
+					alt14 = 1;
 				}
-				else if (((LA15_1>='\u0000' && LA15_1<='!')||(LA15_1>='#' && LA15_1<='[')||(LA15_1>=']' && LA15_1<='\uFFFF')))
+				else if (((LA14_1>='\u0000' && LA14_1<='!')||(LA14_1>='#' && LA14_1<='[')||(LA14_1>=']' && LA14_1<='\uFFFF')))
 				{
-					alt15 = 2;
+					alt14 = 2;
 				}
 
 
-				} finally { DebugExitDecision(15); }
-				switch ( alt15 )
+				} finally { DebugExitDecision(14); }
+				switch ( alt14 )
 				{
 				case 1:
 					DebugEnterAlt(1);
@@ -2412,14 +2383,14 @@ public partial class MaestraLexer : Antlr.Runtime.Lexer
 					break;
 
 				default:
-					goto loop15;
+					goto loop14;
 				}
 			}
 
-			loop15:
+			loop14:
 				;
 
-			} finally { DebugExitSubRule(15); }
+			} finally { DebugExitSubRule(14); }
 
 			DebugLocation(268, 41);
 			Match('\"'); 
@@ -2460,27 +2431,27 @@ public partial class MaestraLexer : Antlr.Runtime.Lexer
 			Match('\''); 
 			DebugLocation(271, 13);
 			// Maestra.g:271:13: ( ESC_SEQ |~ ( '\\'' | '\\\\' ) )
-			int alt16=2;
-			try { DebugEnterSubRule(16);
-			try { DebugEnterDecision(16, false);
-			int LA16_1 = input.LA(1);
+			int alt15=2;
+			try { DebugEnterSubRule(15);
+			try { DebugEnterDecision(15, false);
+			int LA15_1 = input.LA(1);
 
-			if ((LA16_1=='\\'))
+			if ((LA15_1=='\\'))
 			{
-				alt16 = 1;
+				alt15 = 1;
 			}
-			else if (((LA16_1>='\u0000' && LA16_1<='&')||(LA16_1>='(' && LA16_1<='[')||(LA16_1>=']' && LA16_1<='\uFFFF')))
+			else if (((LA15_1>='\u0000' && LA15_1<='&')||(LA15_1>='(' && LA15_1<='[')||(LA15_1>=']' && LA15_1<='\uFFFF')))
 			{
-				alt16 = 2;
+				alt15 = 2;
 			}
 			else
 			{
-				NoViableAltException nvae = new NoViableAltException("", 16, 0, input, 1);
+				NoViableAltException nvae = new NoViableAltException("", 15, 0, input, 1);
 				DebugRecognitionException(nvae);
 				throw nvae;
 			}
-			} finally { DebugExitDecision(16); }
-			switch (alt16)
+			} finally { DebugExitDecision(15); }
+			switch (alt15)
 			{
 			case 1:
 				DebugEnterAlt(1);
@@ -2503,7 +2474,7 @@ public partial class MaestraLexer : Antlr.Runtime.Lexer
 				break;
 
 			}
-			} finally { DebugExitSubRule(16); }
+			} finally { DebugExitSubRule(15); }
 
 			DebugLocation(271, 40);
 			Match('\''); 
@@ -2595,17 +2566,17 @@ public partial class MaestraLexer : Antlr.Runtime.Lexer
 
 			DebugLocation(276, 31);
 			// Maestra.g:276:31: ( '+' | '-' )?
-			int alt17=2;
-			try { DebugEnterSubRule(17);
-			try { DebugEnterDecision(17, false);
-			int LA17_1 = input.LA(1);
+			int alt16=2;
+			try { DebugEnterSubRule(16);
+			try { DebugEnterDecision(16, false);
+			int LA16_1 = input.LA(1);
 
-			if ((LA17_1=='+'||LA17_1=='-'))
+			if ((LA16_1=='+'||LA16_1=='-'))
 			{
-				alt17 = 1;
+				alt16 = 1;
 			}
-			} finally { DebugExitDecision(17); }
-			switch (alt17)
+			} finally { DebugExitDecision(16); }
+			switch (alt16)
 			{
 			case 1:
 				DebugEnterAlt(1);
@@ -2619,26 +2590,26 @@ public partial class MaestraLexer : Antlr.Runtime.Lexer
 				break;
 
 			}
-			} finally { DebugExitSubRule(17); }
+			} finally { DebugExitSubRule(16); }
 
 			DebugLocation(276, 42);
 			// Maestra.g:276:42: ( '0' .. '9' )+
-			int cnt18=0;
-			try { DebugEnterSubRule(18);
+			int cnt17=0;
+			try { DebugEnterSubRule(17);
 			while (true)
 			{
-				int alt18=2;
-				try { DebugEnterDecision(18, false);
-				int LA18_1 = input.LA(1);
+				int alt17=2;
+				try { DebugEnterDecision(17, false);
+				int LA17_1 = input.LA(1);
 
-				if (((LA18_1>='0' && LA18_1<='9')))
+				if (((LA17_1>='0' && LA17_1<='9')))
 				{
-					alt18 = 1;
+					alt17 = 1;
 				}
 
 
-				} finally { DebugExitDecision(18); }
-				switch (alt18)
+				} finally { DebugExitDecision(17); }
+				switch (alt17)
 				{
 				case 1:
 					DebugEnterAlt(1);
@@ -2652,19 +2623,19 @@ public partial class MaestraLexer : Antlr.Runtime.Lexer
 					break;
 
 				default:
-					if (cnt18 >= 1)
-						goto loop18;
+					if (cnt17 >= 1)
+						goto loop17;
 
-					EarlyExitException eee18 = new EarlyExitException( 18, input );
-					DebugRecognitionException(eee18);
-					throw eee18;
+					EarlyExitException eee17 = new EarlyExitException( 17, input );
+					DebugRecognitionException(eee17);
+					throw eee17;
 				}
-				cnt18++;
+				cnt17++;
 			}
-			loop18:
+			loop17:
 				;
 
-			} finally { DebugExitSubRule(18); }
+			} finally { DebugExitSubRule(17); }
 
 
 			}
@@ -2734,11 +2705,11 @@ public partial class MaestraLexer : Antlr.Runtime.Lexer
 		try
 		{
 			// Maestra.g:281:5: ( '\\\\' ( 'b' | 't' | 'n' | 'f' | 'r' | '\\\"' | '\\'' | '\\\\' ) | UNICODE_ESC | OCTAL_ESC )
-			int alt19=3;
-			try { DebugEnterDecision(19, false);
-			int LA19_1 = input.LA(1);
+			int alt18=3;
+			try { DebugEnterDecision(18, false);
+			int LA18_1 = input.LA(1);
 
-			if ((LA19_1=='\\'))
+			if ((LA18_1=='\\'))
 			{
 				switch (input.LA(2))
 				{
@@ -2751,12 +2722,12 @@ public partial class MaestraLexer : Antlr.Runtime.Lexer
 				case 'r':
 				case 't':
 					{
-					alt19 = 1;
+					alt18 = 1;
 					}
 					break;
 				case 'u':
 					{
-					alt19 = 2;
+					alt18 = 2;
 					}
 					break;
 				case '0':
@@ -2768,12 +2739,12 @@ public partial class MaestraLexer : Antlr.Runtime.Lexer
 				case '6':
 				case '7':
 					{
-					alt19 = 3;
+					alt18 = 3;
 					}
 					break;
 				default:
 					{
-						NoViableAltException nvae = new NoViableAltException("", 19, 1, input, 2);
+						NoViableAltException nvae = new NoViableAltException("", 18, 1, input, 2);
 						DebugRecognitionException(nvae);
 						throw nvae;
 					}
@@ -2782,12 +2753,12 @@ public partial class MaestraLexer : Antlr.Runtime.Lexer
 			}
 			else
 			{
-				NoViableAltException nvae = new NoViableAltException("", 19, 0, input, 1);
+				NoViableAltException nvae = new NoViableAltException("", 18, 0, input, 1);
 				DebugRecognitionException(nvae);
 				throw nvae;
 			}
-			} finally { DebugExitDecision(19); }
-			switch (alt19)
+			} finally { DebugExitDecision(18); }
+			switch (alt18)
 			{
 			case 1:
 				DebugEnterAlt(1);
@@ -2844,64 +2815,64 @@ public partial class MaestraLexer : Antlr.Runtime.Lexer
 		try
 		{
 			// Maestra.g:287:5: ( '\\\\' ( '0' .. '3' ) ( '0' .. '7' ) ( '0' .. '7' ) | '\\\\' ( '0' .. '7' ) ( '0' .. '7' ) | '\\\\' ( '0' .. '7' ) )
-			int alt20=3;
-			try { DebugEnterDecision(20, false);
-			int LA20_1 = input.LA(1);
+			int alt19=3;
+			try { DebugEnterDecision(19, false);
+			int LA19_1 = input.LA(1);
 
-			if ((LA20_1=='\\'))
+			if ((LA19_1=='\\'))
 			{
-				int LA20_2 = input.LA(2);
+				int LA19_2 = input.LA(2);
 
-				if (((LA20_2>='0' && LA20_2<='3')))
+				if (((LA19_2>='0' && LA19_2<='3')))
 				{
-					int LA20_3 = input.LA(3);
+					int LA19_3 = input.LA(3);
 
-					if (((LA20_3>='0' && LA20_3<='7')))
+					if (((LA19_3>='0' && LA19_3<='7')))
 					{
-						int LA20_4 = input.LA(4);
+						int LA19_4 = input.LA(4);
 
-						if (((LA20_4>='0' && LA20_4<='7')))
+						if (((LA19_4>='0' && LA19_4<='7')))
 						{
-							alt20 = 1;
+							alt19 = 1;
 						}
 						else
 						{
-							alt20 = 2;
+							alt19 = 2;
 						}
 					}
 					else
 					{
-						alt20 = 3;
+						alt19 = 3;
 					}
 				}
-				else if (((LA20_2>='4' && LA20_2<='7')))
+				else if (((LA19_2>='4' && LA19_2<='7')))
 				{
-					int LA20_3 = input.LA(3);
+					int LA19_3 = input.LA(3);
 
-					if (((LA20_3>='0' && LA20_3<='7')))
+					if (((LA19_3>='0' && LA19_3<='7')))
 					{
-						alt20 = 2;
+						alt19 = 2;
 					}
 					else
 					{
-						alt20 = 3;
+						alt19 = 3;
 					}
 				}
 				else
 				{
-					NoViableAltException nvae = new NoViableAltException("", 20, 1, input, 2);
+					NoViableAltException nvae = new NoViableAltException("", 19, 1, input, 2);
 					DebugRecognitionException(nvae);
 					throw nvae;
 				}
 			}
 			else
 			{
-				NoViableAltException nvae = new NoViableAltException("", 20, 0, input, 1);
+				NoViableAltException nvae = new NoViableAltException("", 19, 0, input, 1);
 				DebugRecognitionException(nvae);
 				throw nvae;
 			}
-			} finally { DebugExitDecision(20); }
-			switch (alt20)
+			} finally { DebugExitDecision(19); }
+			switch (alt19)
 			{
 			case 1:
 				DebugEnterAlt(1);
@@ -3004,19 +2975,19 @@ public partial class MaestraLexer : Antlr.Runtime.Lexer
 	public override void mTokens()
 	{
 		// Maestra.g:1:8: ( T__67 | STATE | INCLUDE | GOTO | PUSH | RETURN | QUIT | WAIT | PRESS | SEND_TEXT | OPEN_BOOK | SEND_ESCALATION_CODE | ON | THEN | EVENT | ENTRY | EXIT | TRANSITION | REPEAT | UNTIL | AND | OR | NOT | TRUE | FALSE | EOS | BLOCK_BEGIN | BLOCK_END | PAREN_START | PAREN_END | GUARD_START | GUARD_END | INC | DEC | EQUAL | NE | GEQ | GE | LEQ | LE | ASSIGN | ID | INT | FLOAT | COMMENT | WHITESPACE | STRING | CHAR )
-		int alt21=48;
-		try { DebugEnterDecision(21, false);
+		int alt20=48;
+		try { DebugEnterDecision(20, false);
 		try
 		{
-			alt21 = dfa21.Predict(input);
+			alt20 = dfa20.Predict(input);
 		}
 		catch (NoViableAltException nvae)
 		{
 			DebugRecognitionException(nvae);
 			throw;
 		}
-		} finally { DebugExitDecision(21); }
-		switch (alt21)
+		} finally { DebugExitDecision(20); }
+		switch (alt20)
 		{
 		case 1:
 			DebugEnterAlt(1);
@@ -3458,13 +3429,13 @@ public partial class MaestraLexer : Antlr.Runtime.Lexer
 
 	#region DFA
 	DFA9 dfa9;
-	DFA21 dfa21;
+	DFA20 dfa20;
 
 	protected override void InitDFAs()
 	{
 		base.InitDFAs();
 		dfa9 = new DFA9(this);
-		dfa21 = new DFA21(this);
+		dfa20 = new DFA20(this);
 	}
 
 	private class DFA9 : DFA
@@ -3529,9 +3500,9 @@ public partial class MaestraLexer : Antlr.Runtime.Lexer
 		}
 	}
 
-	private class DFA21 : DFA
+	private class DFA20 : DFA
 	{
-		private const string DFA21_eotS =
+		private const string DFA20_eotS =
 			"\x2\xFFFF\xE\x1D\x9\xFFFF\x1\x3A\x1\xFFFF\x1\x3C\x1\x3E\x1\xFFFF\x1\x3F"+
 			"\x5\xFFFF\xA\x1D\x1\x4B\x1\x4C\x9\x1D\x7\xFFFF\xB\x1D\x2\xFFFF\x7\x1D"+
 			"\x1\x69\x1\x6A\x4\x1D\x1\x70\x1\x71\x3\x1D\x1\x75\x1\x76\x1\x1D\x1\x78"+
@@ -3541,9 +3512,9 @@ public partial class MaestraLexer : Antlr.Runtime.Lexer
 			"\x2\x1D\x4\xFFFF\x2\x1D\x1\x96\x2\xFFFF\x2\x1D\x1\x99\x1\x1D\x1\xFFFF"+
 			"\x1\x9B\x1\x1D\x1\xFFFF\x1\x1D\x1\xFFFF\x2\x1D\x1\xA0\x1\x1D\x1\xFFFF"+
 			"\x6\x1D\x1\xA8\x1\xFFFF";
-		private const string DFA21_eofS =
+		private const string DFA20_eofS =
 			"\xA9\xFFFF";
-		private const string DFA21_minS =
+		private const string DFA20_minS =
 			"\x1\x9\x1\xFFFF\x1\x65\x1\x6E\x1\x6F\x1\x72\x1\x65\x1\x75\x1\x61\x1\x6E"+
 			"\x1\x68\x3\x6E\x1\x6F\x1\x61\x9\xFFFF\x1\x3D\x1\xFFFF\x2\x3D\x1\xFFFF"+
 			"\x1\x2E\x5\xFFFF\x1\x61\x1\x6E\x1\x63\x1\x74\x1\x73\x1\x65\x1\x70\x2"+
@@ -3558,7 +3529,7 @@ public partial class MaestraLexer : Antlr.Runtime.Lexer
 			"\x61\x1\x30\x2\xFFFF\x1\x6B\x1\x69\x1\x30\x1\x6C\x1\xFFFF\x1\x30\x1\x6F"+
 			"\x1\xFFFF\x1\x61\x1\xFFFF\x1\x6E\x1\x74\x1\x30\x1\x69\x1\xFFFF\x1\x6F"+
 			"\x1\x6E\x1\x43\x1\x6F\x1\x64\x1\x65\x1\x30\x1\xFFFF";
-		private const string DFA21_maxS =
+		private const string DFA20_maxS =
 			"\x1\x7D\x1\xFFFF\x1\x74\x1\x6E\x1\x6F\x1\x75\x1\x65\x1\x75\x1\x61\x2"+
 			"\x72\x1\x78\x2\x6E\x1\x6F\x1\x61\x9\xFFFF\x1\x3D\x1\xFFFF\x2\x3D\x1\xFFFF"+
 			"\x1\x65\x5\xFFFF\x1\x61\x1\x6E\x1\x63\x1\x74\x1\x73\x1\x65\x1\x74\x2"+
@@ -3573,7 +3544,7 @@ public partial class MaestraLexer : Antlr.Runtime.Lexer
 			"\x61\x1\x7A\x2\xFFFF\x1\x6B\x1\x69\x1\x7A\x1\x6C\x1\xFFFF\x1\x7A\x1\x6F"+
 			"\x1\xFFFF\x1\x61\x1\xFFFF\x1\x6E\x1\x74\x1\x7A\x1\x69\x1\xFFFF\x1\x6F"+
 			"\x1\x6E\x1\x43\x1\x6F\x1\x64\x1\x65\x1\x7A\x1\xFFFF";
-		private const string DFA21_acceptS =
+		private const string DFA20_acceptS =
 			"\x1\xFFFF\x1\x1\xE\xFFFF\x1\x1A\x1\x1B\x1\x1C\x1\x1D\x1\x1E\x1\x1F\x1"+
 			"\x20\x1\x21\x1\x22\x1\xFFFF\x1\x24\x2\xFFFF\x1\x2A\x1\xFFFF\x1\x2C\x1"+
 			"\x2D\x1\x2E\x1\x2F\x1\x30\x15\xFFFF\x1\x23\x1\x29\x1\x25\x1\x26\x1\x27"+
@@ -3582,9 +3553,9 @@ public partial class MaestraLexer : Antlr.Runtime.Lexer
 			"\x1\x11\x2\xFFFF\x1\x2\x3\xFFFF\x1\x9\x4\xFFFF\x1\xF\x1\x10\x1\x14\x1"+
 			"\x19\x3\xFFFF\x1\x6\x1\x13\x4\xFFFF\x1\x3\x2\xFFFF\x1\xA\x1\xFFFF\x1"+
 			"\xB\x4\xFFFF\x1\x12\x7\xFFFF\x1\xC";
-		private const string DFA21_specialS =
+		private const string DFA20_specialS =
 			"\xA9\xFFFF}>";
-		private static readonly string[] DFA21_transitionS =
+		private static readonly string[] DFA20_transitionS =
 			{
 				"\x2\x21\x2\xFFFF\x1\x21\x12\xFFFF\x1\x21\x1\x1A\x1\x22\x4\xFFFF\x1\x23"+
 				"\x1\x13\x1\x14\x1\xFFFF\x1\x17\x1\x1\x1\x18\x1\x1F\x1\x20\xA\x1E\x1"+
@@ -3762,35 +3733,35 @@ public partial class MaestraLexer : Antlr.Runtime.Lexer
 				""
 			};
 
-		private static readonly short[] DFA21_eot = DFA.UnpackEncodedString(DFA21_eotS);
-		private static readonly short[] DFA21_eof = DFA.UnpackEncodedString(DFA21_eofS);
-		private static readonly char[] DFA21_min = DFA.UnpackEncodedStringToUnsignedChars(DFA21_minS);
-		private static readonly char[] DFA21_max = DFA.UnpackEncodedStringToUnsignedChars(DFA21_maxS);
-		private static readonly short[] DFA21_accept = DFA.UnpackEncodedString(DFA21_acceptS);
-		private static readonly short[] DFA21_special = DFA.UnpackEncodedString(DFA21_specialS);
-		private static readonly short[][] DFA21_transition;
+		private static readonly short[] DFA20_eot = DFA.UnpackEncodedString(DFA20_eotS);
+		private static readonly short[] DFA20_eof = DFA.UnpackEncodedString(DFA20_eofS);
+		private static readonly char[] DFA20_min = DFA.UnpackEncodedStringToUnsignedChars(DFA20_minS);
+		private static readonly char[] DFA20_max = DFA.UnpackEncodedStringToUnsignedChars(DFA20_maxS);
+		private static readonly short[] DFA20_accept = DFA.UnpackEncodedString(DFA20_acceptS);
+		private static readonly short[] DFA20_special = DFA.UnpackEncodedString(DFA20_specialS);
+		private static readonly short[][] DFA20_transition;
 
-		static DFA21()
+		static DFA20()
 		{
-			int numStates = DFA21_transitionS.Length;
-			DFA21_transition = new short[numStates][];
+			int numStates = DFA20_transitionS.Length;
+			DFA20_transition = new short[numStates][];
 			for ( int i=0; i < numStates; i++ )
 			{
-				DFA21_transition[i] = DFA.UnpackEncodedString(DFA21_transitionS[i]);
+				DFA20_transition[i] = DFA.UnpackEncodedString(DFA20_transitionS[i]);
 			}
 		}
 
-		public DFA21( BaseRecognizer recognizer )
+		public DFA20( BaseRecognizer recognizer )
 		{
 			this.recognizer = recognizer;
-			this.decisionNumber = 21;
-			this.eot = DFA21_eot;
-			this.eof = DFA21_eof;
-			this.min = DFA21_min;
-			this.max = DFA21_max;
-			this.accept = DFA21_accept;
-			this.special = DFA21_special;
-			this.transition = DFA21_transition;
+			this.decisionNumber = 20;
+			this.eot = DFA20_eot;
+			this.eof = DFA20_eof;
+			this.min = DFA20_min;
+			this.max = DFA20_max;
+			this.accept = DFA20_accept;
+			this.special = DFA20_special;
+			this.transition = DFA20_transition;
 		}
 
 		public override string Description { get { return "1:1: Tokens : ( T__67 | STATE | INCLUDE | GOTO | PUSH | RETURN | QUIT | WAIT | PRESS | SEND_TEXT | OPEN_BOOK | SEND_ESCALATION_CODE | ON | THEN | EVENT | ENTRY | EXIT | TRANSITION | REPEAT | UNTIL | AND | OR | NOT | TRUE | FALSE | EOS | BLOCK_BEGIN | BLOCK_END | PAREN_START | PAREN_END | GUARD_START | GUARD_END | INC | DEC | EQUAL | NE | GEQ | GE | LEQ | LE | ASSIGN | ID | INT | FLOAT | COMMENT | WHITESPACE | STRING | CHAR );"; } }

@@ -195,10 +195,10 @@ namespace Velreza.Maestra
 			public static readonly BitSet _value_in_comparsionExpression1031 = new BitSet(new ulong[]{0x0000000000000008UL});
 			public static readonly BitSet _value_in_comparsionExpression1039 = new BitSet(new ulong[]{0x0000000000000002UL});
 			/// <summary>
-			/// REPEAT without children is followed directly by a value, while REPEAT with children
-			/// wraps an event predicate.
+			/// Both forms are ^(REPEAT x), with a value or an event predicate under REPEAT, so REPEAT
+			/// is always followed by DOWN.
 			/// </summary>
-			public static readonly BitSet _REPEAT_in_repeat1052 = new BitSet(new ulong[]{0x4400001201800000UL});
+			public static readonly BitSet _REPEAT_in_repeat1052 = new BitSet(new ulong[]{0x0000000000000004UL});
 			public static readonly BitSet _value_in_repeat1055 = new BitSet(new ulong[]{0x0000000000000002UL});
 			public static readonly BitSet _REPEAT_in_repeat1063 = new BitSet(new ulong[]{0x0000000000000004UL});
 			public static readonly BitSet _eventPredicate_in_repeat1065 = new BitSet(new ulong[]{0x0000000000000008UL});

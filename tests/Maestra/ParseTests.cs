@@ -55,8 +55,8 @@ namespace Velreza.Tests.Maestra
                     on return then quit;
                 }
                 state Other() {
-                    on event n then on event m then goto Start;
-                }");
+                    on event n then on event m then goto Start; // a line comment
+                } // the end");
 
             Assert.Equal(new[] { "Assign count=0", "Assign flag=null", "Increment count+=2", "Increment count-=1.5", "Goto Start(a,1,0,True,False)" },
                 script.MainBody.List.Select(s => s.ToString()));
