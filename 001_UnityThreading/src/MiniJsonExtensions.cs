@@ -14,8 +14,8 @@ public class MiniJSONArrayList : ArrayList
 
 	public override string ToString()
 	{
-		// Returns a fixed label, so logging an instance never prints its contents.
-		return "MiniJSONArrayList";
+		// Returns the list as JSON, so logging an instance prints its contents.
+		return MiniJSON.jsonEncode( this, false );
 	}
 	
 }

@@ -326,13 +326,13 @@ public abstract class TextPlugin
 	}
 	
 	/// <summary>
-	/// The destination rect is sized to the screen and not to this plugin's texture, and it is
-	/// shifted back by the shadow offset.
+	/// The destination rect is sized to this plugin's texture, and it is shifted back by the
+	/// shadow offset.
 	/// </summary>
 	public virtual void Draw(int x, int y)
 	{
 		UpdateTexture();
-		GUI.DrawTexture(new Rect(x-ShadowOffset, y-ShadowOffset, NextPOT(TextPlugin.ScreenWidth), NextPOT(TextPlugin.ScreenHeight)), Texture, ScaleMode.ScaleAndCrop);
+		GUI.DrawTexture(new Rect(x-ShadowOffset, y-ShadowOffset, Width, Height), Texture, ScaleMode.ScaleAndCrop);
 	}
 
 	/// <summary>

@@ -177,8 +177,11 @@ namespace UnityEngine
 			return TakeClick(text);
 		}
 
+		public static Rect LastDrawnPosition;
+
 		public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode)
 		{
+			LastDrawnPosition = position;
 		}
 	}
 

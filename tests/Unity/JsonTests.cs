@@ -40,6 +40,7 @@ namespace Velreza.Tests.Unity
             Assert.Equal("v", json.hashtableFromJson()["k"]);
             Assert.Equal(new object[] { 1.0, 2.5 }, "[1, 2.5]".arrayListFromJson().ToArray());
             Assert.Null("[1]".hashtableFromJson());
+            Assert.Equal("[1,\"a\",true]", new MiniJSONArrayList(new object[] { 1, "a", true }).ToString());
         }
 
         [Fact]

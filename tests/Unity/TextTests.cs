@@ -89,6 +89,9 @@ namespace Velreza.Tests.Unity
             Assert.NotSame(TextPlugin.Reader(), TextPlugin.Reader2());
             Assert.Equal(1024, TextPlugin.Wheel.TextTexture.width);
             Assert.Equal(512, TextPlugin.Wheel.TextTexture.height);
+            TextPlugin.Wheel.Draw(0, 0);
+            Assert.Equal(1024f, GUI.LastDrawnPosition.width);
+            Assert.Equal(512f, GUI.LastDrawnPosition.height);
 
             Screen.width = 2048;
             Screen.height = 1536;
