@@ -385,9 +385,8 @@ namespace Velreza.Maestra
                 Frame stateFrame = Stack.Peek();
                 if (stateFrame != null)
                 {
-                    // Look for events in the current state definition.
+                    // Look for events in the current state definition, then in the global frame.
                     bool matchFound = false;
-                    // The global frame's handlers answer what no handler of the top frame matches.
                     foreach (OnStatement eventHandler in stateFrame.EventHandlers.Concat(globalFrame.EventHandlers))
                     {
                         if (!currentEvent.Matches(eventHandler.Predicate))
