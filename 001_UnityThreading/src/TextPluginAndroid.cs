@@ -53,6 +53,7 @@ public class TextPluginAndroid : TextPlugin
 			plugin.Dispose();
 			plugin = null;
 		}
+		UnityEngine.Object.Destroy(Texture);
 		Texture = null;
 	}
 
@@ -169,6 +170,7 @@ public class TextPluginAndroid : TextPlugin
 	public override void AddTextLines(string[] words, float maxWidth)
 	{
 		DebugLog("Add lines");
+		TextureDirty = true;
 		LinesChanged = true;
 		plugin.Call("AddTextLines", words, maxWidth);
 	}
@@ -176,6 +178,7 @@ public class TextPluginAndroid : TextPlugin
     public override void AddAnnotatedLines(string[] words, string[] annotations, string[] heads, string[] tails, float maxWidth)
     {
 		DebugLog("Add annotated lines");
+        TextureDirty = true;
         LinesChanged = true;
         plugin.Call("AddAnnotatedLines", words, annotations, heads, tails, maxWidth);
     }

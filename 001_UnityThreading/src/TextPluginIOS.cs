@@ -130,6 +130,7 @@ public class TextPluginIOS : TextPlugin
 	protected override void DoTearDown()
 	{
 		PluginLog("IOS", "do tear down");
+		UnityEngine.Object.Destroy(Texture);
 		RunActionAndWait(()=>
 		{
 			IOSTearDownPlugin((int)PluginId);
@@ -251,6 +252,7 @@ public class TextPluginIOS : TextPlugin
 		RunAction(()=>
 		{
 			IOSAddLinesIn((int)PluginId, words, words.Length, (int) maxWidth);
+			TextureDirty = true;
 			LinesChanged = true;
 		});
 	}
@@ -261,6 +263,7 @@ public class TextPluginIOS : TextPlugin
 		RunAction(()=>
 		{
 			IOSAddAnnotatedLines((int)PluginId, words, annotations, heads, tails, words.Length, (int) maxWidth);
+			TextureDirty = true;
 			LinesChanged = true;
 		});
 	}
@@ -294,6 +297,7 @@ public class TextPluginIOS : TextPlugin
 		{
 			// The draw box takes the full texture height.
 			IOSDrawTextIn((int)PluginId, x, y, (int)maxWidth, Height, text);
+			TextureDirty = true;
 		});
 	}
 	
@@ -303,6 +307,7 @@ public class TextPluginIOS : TextPlugin
 		RunAction(()=>
 		{
 			IOSDrawText((int)PluginId, x, y, text);
+			TextureDirty = true;
 		});
 	}
 	

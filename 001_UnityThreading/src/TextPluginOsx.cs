@@ -47,12 +47,13 @@ public class TextPluginOsx : TextPlugin {
 	}
 
 	/// <summary>
-	/// Drops the managed texture reference after the native teardown; the plugin must not be used
-	/// again afterwards.
+	/// Destroys the texture after the native teardown; the plugin must not be used again
+	/// afterwards.
 	/// </summary>
 	protected override void DoTearDown() {
 		OSXPluginLog ("OSX", "do tear down");
 		OSXTearDownPlugin ((int)PluginId);
+		Object.Destroy(Texture);
 		Texture = null;
 	}
 	/// <summary>
@@ -116,12 +117,14 @@ public class TextPluginOsx : TextPlugin {
 	}
 
 	public override void AddTextLines(string[] words, float maxWidth) {
+		TextureDirty = true;
 		LinesChanged = true;
 		// Word count comes from the array length, so words must not be null; maxWidth is truncated
 		// to whole pixels.
 		OSXAddLinesIn((int)PluginId, words, words.Length, (int)maxWidth);
 	}
 	public override void AddAnnotatedLines(string[] words, string[] annotations, string[] heads, string[] tails, float maxWidth) {
+		TextureDirty = true;
 		LinesChanged = true;
 		// Only the length of words is passed, so annotations, heads and tails must be at least as
 		// long.
@@ -137,11 +140,13 @@ public class TextPluginOsx : TextPlugin {
 
 	public override void DrawText(string text, int x, int y, float maxWidth) {
 		OSXPluginLog ("OSX", "draw text in " + text);
+		TextureDirty = true;
 		// The box height is always the full texture height; only the width is limited.
 		OSXDrawTextIn((int)PluginId, x, y, (int)maxWidth, Height, text);
 	}
 	public override void DrawText(string text, int x, int y) {
 		OSXPluginLog ("OSX", "draw text" + text);
+		TextureDirty = true;
 		OSXDrawText((int)PluginId, x, y, text);
 	}
 	public override int[] MeasureText(string text, float maxWidth) {

@@ -87,11 +87,14 @@ public class TextRenderStyle
 				_baseFont = FontDescriptor.LookupFont(FontDescriptor.RenderFonts.Simplified);
 				_wordSpacing = _originalWordSpacing;
 			} else {
+				_annotationFont = _originalFont;
 				_baseFont = _originalFont;
 				_wordSpacing = _originalWordSpacing;
 			}
 		} else {
+			_annotationFont = _originalFont;
 			_baseFont = _originalFont;
+			_wordSpacing = _originalWordSpacing;
 		}
 	}
 

@@ -91,7 +91,14 @@ namespace UnityEngine
 		}
 	}
 
-	public class Texture
+	public class Object
+	{
+		public static void Destroy(Object obj)
+		{
+		}
+	}
+
+	public class Texture : Object
 	{
 	}
 
