@@ -26,6 +26,9 @@ namespace Velreza.Maestra
 
             // Lexer errors are added before parser errors, so the list keeps that order.
             var errorGeneratorList = new IErrorProvider[]{l, p};
+            // Only the errors of this text count, as the list may hold an earlier include's.
+            // This throws if errors is null, even though the loop below allows a null list.
+            var errorCount = errors.Count;
 
             foreach (IErrorProvider errorem in errorGeneratorList)
             {
@@ -35,8 +38,7 @@ namespace Velreza.Maestra
                 }
             }
 
-            // This throws if errors is null, even though the loop above allows a null list.
-            if (errors.Count == 0)
+            if (errors.Count == errorCount)
             {
                 treeParser = new MaestraTreeParser(new CommonTreeNodeStream(scriptTree.Tree));
                 return true;
@@ -94,7 +96,7 @@ namespace Velreza.Maestra
 
                 MaestraTreeParser sp2;
                 
-                if (!GenerateTree(alreadyParsedValue, out sp2, errors))
+                if (!GenerateTree(alreadyParsedValue, out sp2, errors, (string)includeStatement))
                     continue;
 
                 // Pointing the tree parser at the including script makes the included file's

@@ -290,6 +290,7 @@ namespace Velreza.Maestra
         public override IEnumerator<object> Evaluate()
         {
             ShouldQuit = false;
+            TimedOut = false;
 
             if (EventsToSend == null)
             {
@@ -298,11 +299,14 @@ namespace Velreza.Maestra
 
             // Always start fresh
             eventsToWaitFor.Clear();
+            Stack.Clear();
+            LastStateFrame = null;
             lastEventMatch = DateTime.Now;
 
             // A state named "Default" becomes the global frame itself, so its handlers stay active
-            // at the bottom of the stack.
+            // at the bottom of the stack. Values set with SetValueForId before the run are kept.
             defaultState = GetState("Default");
+            var presetFrame = globalFrame;
             
             if (defaultState != null)
             {
@@ -313,6 +317,9 @@ namespace Velreza.Maestra
             {
                 globalFrame = new Frame();
             }
+            if (presetFrame != null)
+                foreach (DictionaryEntry preset in presetFrame.Variables)
+                    globalFrame.Variables[preset.Key] = preset.Value;
             Stack.Push(globalFrame);
             
             Log("Evaluating Main Body");
@@ -417,7 +424,7 @@ namespace Velreza.Maestra
                         {
                             printed = true;
                             // CurrentState is null when no StateFrame has been pushed.
-                            LogInfo("State: " + CurrentState.Name);
+                            LogInfo("State: " + (CurrentState != null ? CurrentState.Name : "none"));
                             foreach (OnStatement stmt in stateFrame.EventHandlers)
                             {
                                 LogInfo("---->>> Waiting on: " + stmt);

@@ -27,7 +27,7 @@ namespace Velreza.Maestra
 
             var repeat = 0;
             var done = false;
-            while (true)
+            while (reps > 0)
             {
                 var iter = base.Evaluate();
                 while(iter != null && iter.MoveNext())
@@ -55,9 +55,9 @@ namespace Velreza.Maestra
                     done = true;
                 }
                 
-                // This hard limit ends the loop after 11 passes even when the count is larger or
-                // the event never arrives, e.g. a count of 20 stops at 11.
-                if (repeat > 10) 
+                // An until-event loop ends after 11 passes when the event has not arrived: events
+                // come in only between steps, and a body that does not yield gives them none.
+                if (Repeat != null && Repeat.EventPredicate != null && repeat > 10)
                     done=true;
                 
                 if (done)

@@ -116,7 +116,7 @@ namespace Velreza.Maestra
             {
                 case ValueType.Int:
                     if (y.Type == ValueType.Float || y.Type == ValueType.Int)
-                        return x.GetValue<int>() == y.GetValue<int>();
+                        return x.GetValue<double>() == y.GetValue<double>();
                     break;
                 case ValueType.String:
                     if (y.Type == ValueType.String)
@@ -175,7 +175,7 @@ namespace Velreza.Maestra
             {
                 case ValueType.Int:
                     if (y.Type == ValueType.Float || y.Type == ValueType.Int)
-                        return x.GetValue<int>() > y.GetValue<int>();
+                        return x.GetValue<double>() > y.GetValue<double>();
                     break;
                 case ValueType.String:
                     if (y.Type == ValueType.String)

@@ -67,9 +67,9 @@ namespace Velreza.Maestra
                     var it = Script.Evaluate();
                     while ((it != null) && (it.MoveNext()))
                     {
-                        // Quitting waits until the script has drained scriptEvents, so the last
-                        // event fed in still gets handled before ShouldQuit is set.
-                        if ((quit) && (scriptEvents.Count == 0))
+                        // Quitting waits until the script has drained incomingEvents and scriptEvents,
+                        // so the last event fed in still gets handled before ShouldQuit is set.
+                        if ((quit) && (scriptEvents.Count == 0) && (incomingEvents.Count == 0))
                         {
                             // wait for our last event to have been processed!
                             Script.Log("Told to quit and no more events left");

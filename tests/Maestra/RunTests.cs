@@ -85,6 +85,7 @@ namespace Velreza.Tests.Maestra
                 goto Game;", "anywhere", "bye");
 
             Assert.Equal(new[] { "hi", "default", "bye" }, app.Actions);
+            Assert.Empty(Run("state Default { on event anywhere then quit; }", "unknown").Actions);
         }
 
         [Fact]
@@ -125,6 +126,8 @@ namespace Velreza.Tests.Maestra
             Assert.Equal(true, ValueAfter(values + "r = [f > i];", "r"));
             Assert.Equal(true, ValueAfter(values + "r = [s >= \"1\"];", "r"));
             Assert.Equal(false, ValueAfter(values + "r = [f <= 1.0];", "r"));
+            Assert.Equal(false, ValueAfter(values + "r = [i == 1.4];", "r"));
+            Assert.Equal(true, ValueAfter(values + "r = [i > 0.6];", "r"));
         }
 
         [Fact]
@@ -144,6 +147,12 @@ namespace Velreza.Tests.Maestra
             Assert.Equal(0.5, ValueAfter("f = 2.5; f -= 2.0;", "f"));
             Assert.Equal(4, ValueAfter("m += 4;", "m"));
             Assert.Equal("b", ValueAfter("t = \"a\"; t += \"b\";", "t"));
+
+            var script = ParseTests.Parse("n += 2;");
+            script.SetValueForId("n", new ValueExpression(script, ValueType.Int, "5"));
+            script.Application = new Recorder();
+            script.Evaluate(new QueueEventSource());
+            Assert.Equal(7, script.GetValueForId("n").GetValue());
         }
 
         [Fact]
@@ -154,7 +163,7 @@ namespace Velreza.Tests.Maestra
                     on entry then { sendText ""a""; } repeat 3 then sendText ""b"" repeat 2 then sendText ""c"" repeat 20;
                 }
                 goto S;");
-            Assert.Equal(Enumerable.Repeat("a", 3).Concat(Enumerable.Repeat("b", 2)).Concat(Enumerable.Repeat("c", 11)), app.Actions);
+            Assert.Equal(Enumerable.Repeat("a", 3).Concat(Enumerable.Repeat("b", 2)).Concat(Enumerable.Repeat("c", 20)), app.Actions);
 
             var script = ParseTests.Parse("state S { on entry then sendText \"u\" repeat until event x; } goto S;");
             var recorder = new Recorder { EventArrived = true };
