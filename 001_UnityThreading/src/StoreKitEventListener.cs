@@ -45,7 +45,7 @@ public class StoreKitEventListener : MonoBehaviour
 	}
 
 
-	void paymentQueueUpdatedDownloadsEvent(  System.Collections.Generic.List<StoreKitDownload> transactions )
+	void paymentQueueUpdatedDownloadsEvent(  System.Collections.Generic.List<StoreKitDownload> downloads )
 	{
 		LogHelper.log( "paymentQueueUpdatedDownloads: " );
 	}
@@ -57,10 +57,10 @@ public class StoreKitEventListener : MonoBehaviour
 	}
 
 
-	void productPurchaseAwaitingConfirmationEvent( StoreKitTransaction transation )
+	void productPurchaseAwaitingConfirmationEvent( StoreKitTransaction transaction )
 	{
 		Debug.Log( "productPurchaseAwaitingConfirmationEvent: " );
-		Debug.Log( transation.base64EncodedTransactionReceipt );
+		Debug.Log( transaction.base64EncodedTransactionReceipt );
 	}
 
 
