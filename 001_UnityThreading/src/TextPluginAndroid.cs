@@ -11,14 +11,14 @@ public class TextPluginAndroid : TextPlugin
 		Height = h;
 		// The shadow offset is 3% of the texture width, for example 30 for a 1024 texture;
 		// EffectiveWidth subtracts it on both sides.
-		ShadowOffset = (int)( (float) w * 0.03f); 
+		ShadowOffset = (int)(w * 0.03f); 
 		DebugLog("instantiate text render plugin w:" + w + " h:" + h + " s:"+ ShadowOffset);
-		using (AndroidJavaClass p = new AndroidJavaClass("com.velreza.unity.text.TextRenderPlugin")) 
+		using (AndroidJavaClass pluginClass = new AndroidJavaClass("com.velreza.unity.text.TextRenderPlugin")) 
 		{
-			if (p != null)
+			if (pluginClass != null)
 			{
 				DebugLog("found text render plugin");
-				plugin = p.CallStatic<AndroidJavaObject>("instance", (int)newPluginId, w, h, ShadowOffset);
+				plugin = pluginClass.CallStatic<AndroidJavaObject>("instance", (int)newPluginId, w, h, ShadowOffset);
 			}
 			else
 			{

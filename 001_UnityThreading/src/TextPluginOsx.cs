@@ -85,7 +85,7 @@ public class TextPluginOsx : TextPlugin {
 		OSXPluginLog ("OSX", "Set render style");
 		TextureDirty = true;
 		// The highlight colour is always yellow here; the style carries no highlight colour.
-		Color HighlightColor = new Color(1.0F, 1.0F, 0.0F);
+		Color highlightColor = new Color(1.0F, 1.0F, 0.0F);
 		// Null font names become empty strings so the native call never gets a null string.
 		OSXSetupTextRendering((int)PluginId,
 			textStyle.FontName ?? string.Empty,
@@ -94,7 +94,7 @@ public class TextPluginOsx : TextPlugin {
 			textStyle.AnnotationIsSystemFont,
 			ConvertTextAlignment(Alignment),
 			textStyle.TextColor.r, textStyle.TextColor.g, textStyle.TextColor.b,
-			HighlightColor.r, HighlightColor.g, HighlightColor.b,
+			highlightColor.r, highlightColor.g, highlightColor.b,
 			FontSize,
 			textStyle.ShadowColor.r, textStyle.ShadowColor.g, textStyle.ShadowColor.b,
 			textStyle.StrokeWidth,
