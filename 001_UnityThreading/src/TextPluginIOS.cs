@@ -73,7 +73,7 @@ public class TextPluginIOS : TextPlugin
 		PluginId = newPluginId;
 		Width = w;
 		Height = h;
-        ShadowOffset = (int)((float)w * 0.03f);
+        ShadowOffset = (int)(w * 0.03f);
 		IOSSetupRenderPlugin((int)PluginId, w, h, ShadowOffset);
 		if (useDistributor)
 		{

@@ -57,7 +57,7 @@ namespace UnityThreading
 		/// </summary>
 		/// <returns>The return value of the executed function or the default value of TResult if a timeout occurred.</returns>
 		public override TResult WaitForSeconds<TResult>(float seconds) {
-			return (WaitForSeconds<TResult>(seconds, default(TResult)));
+			return WaitForSeconds<TResult>(seconds, default(TResult));
 		}
 		
 		/// <summary>
