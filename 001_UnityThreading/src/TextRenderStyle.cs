@@ -155,16 +155,15 @@ public class TextRenderStyle
 	} 
 
 	private static TextRenderStyle TuffyStyle() {
-		var s = new TextRenderStyle(FontDescriptor.RenderFonts.Gill,
-		                            Color.white, Color.black, 0.0f, 2, 1.5f, 0.0f, 0.0f);
-		return s;
+		return new TextRenderStyle(FontDescriptor.RenderFonts.Gill,
+		                           Color.white, Color.black, 0.0f, 2, 1.5f, 0.0f, 0.0f);
 	}
 
 	private static TextRenderStyle FEStyle() {
 		var result = new TextRenderStyle(FontDescriptor.RenderFonts.Gill,
 		                                 Color.white, Color.black, 0.0f, 2, 1.5f, 0.0f, 0.0f);
 		// Scale is subtracted here, not multiplied: with Scale 1 the size is 22.
-		result.FontSize = (int)(24 - 2*Scale);
+		result.FontSize = (int)(DefaultFontSize - 2*Scale);
 		return result;
 	}
 
