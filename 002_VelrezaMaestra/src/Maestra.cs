@@ -17,24 +17,24 @@ namespace Velreza.Maestra
             treeParser = null;
 
             ICharStream cs = new ANTLRStringStream(toParse);
-            MaestraLexer l = new MaestraLexer(cs);
-            l.FileName = sourceFileName;
-            ITokenStream tokens = new CommonTokenStream(l);
-            MaestraParser p = new MaestraParser(tokens);
-            p.FileName = sourceFileName;
-            var scriptTree = p.script();
+            MaestraLexer lexer = new MaestraLexer(cs);
+            lexer.FileName = sourceFileName;
+            ITokenStream tokens = new CommonTokenStream(lexer);
+            MaestraParser parser = new MaestraParser(tokens);
+            parser.FileName = sourceFileName;
+            var scriptTree = parser.script();
 
             // Lexer errors are added before parser errors, so the list keeps that order.
-            var errorGeneratorList = new IErrorProvider[]{l, p};
+            var errorProviders = new IErrorProvider[]{lexer, parser};
             // Only the errors of this text count, as the list may hold an earlier include's.
             // This throws if errors is null, even though the loop below allows a null list.
             var errorCount = errors.Count;
 
-            foreach (IErrorProvider errorem in errorGeneratorList)
+            foreach (IErrorProvider errorProvider in errorProviders)
             {
-                if (errorem.Errors != null && errors != null)
+                if (errorProvider.Errors != null && errors != null)
                 {
-                    errors.AddRange(errorem.Errors);
+                    errors.AddRange(errorProvider.Errors);
                 }
             }
 
@@ -51,9 +51,9 @@ namespace Velreza.Maestra
 
         public static Script ResolveFinalScript(string sourceFileName, string toParse, List<ParseError> errors)
         {
-            MaestraTreeParser sp;
+            MaestraTreeParser treeParser;
 
-            if (!GenerateTree(toParse, out sp, errors, sourceFileName))
+            if (!GenerateTree(toParse, out treeParser, errors, sourceFileName))
             {
                 return null;
             }
@@ -61,9 +61,9 @@ namespace Velreza.Maestra
             var alreadyParsedMap = new Hashtable();
             alreadyParsedMap[sourceFileName] = true;
 
-            sp.script();
+            treeParser.script();
 
-            var finalScript = sp.Script;
+            var finalScript = treeParser.Script;
 
             ResolveScript(alreadyParsedMap, finalScript, errors);
 
@@ -85,7 +85,7 @@ namespace Velreza.Maestra
                     continue;
 
                 // the included text (where the include statement points)
-                var alreadyParsedValue = IncludeMap[includeStatement] as string;
+                var includedText = IncludeMap[includeStatement] as string;
 
                 // Marking each include before parsing it means a file included twice, or a cycle
                 // of includes, is parsed only once, so the recursion ends.
@@ -94,16 +94,16 @@ namespace Velreza.Maestra
 
                 alreadyParsedMap[includeStatement] = true;
 
-                MaestraTreeParser sp2;
+                MaestraTreeParser includeTreeParser;
                 
-                if (!GenerateTree(alreadyParsedValue, out sp2, errors, (string)includeStatement))
+                if (!GenerateTree(includedText, out includeTreeParser, errors, (string)includeStatement))
                     continue;
 
                 // Pointing the tree parser at the including script makes the included file's
                 // statements merge into that same script object rather than a new one.
-                sp2.Script = script;
+                includeTreeParser.Script = script;
 
-                sp2.script();
+                includeTreeParser.script();
 
                 // Recursing on the same script picks up includes that the merged file added; keys
                 // already marked are skipped there.
