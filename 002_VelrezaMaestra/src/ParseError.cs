@@ -46,11 +46,11 @@ namespace Velreza.Maestra
                     var inputStream = e.Token.InputStream.ToString();
                     // Characters left in the input after the token start, so the Substring length
                     // below never runs past the end of the text.
-                    int x = inputStream.Length - e.Token.StartIndex;
+                    int charsLeft = inputStream.Length - e.Token.StartIndex;
 
                     // Keeps only the first text line of the slice, so a multi-line span shows one
                     // line.
-                    Line = inputStream.Substring(e.Token.StartIndex, Math.Min(e.Token.StopIndex, x)).Split('\n').First();
+                    Line = inputStream.Substring(e.Token.StartIndex, Math.Min(e.Token.StopIndex, charsLeft)).Split('\n').First();
                 }
 
                 else
@@ -90,9 +90,9 @@ namespace Velreza.Maestra
                 if (e.Token.InputStream != null)
                 {
                     var inputStream = e.Token.InputStream.ToString();
-                    int x = inputStream.Length - e.Token.StartIndex;
+                    int charsLeft = inputStream.Length - e.Token.StartIndex;
 
-                    Line = inputStream.Substring(e.Token.StartIndex, Math.Min(e.Token.StopIndex, x)).Split('\n').First();
+                    Line = inputStream.Substring(e.Token.StartIndex, Math.Min(e.Token.StopIndex, charsLeft)).Split('\n').First();
                 }
  
                 else

@@ -13,9 +13,9 @@ namespace Velreza.Maestra {
             // Only the first value the expression yields is sent, and returning null means this
             // statement finishes at once without yielding any steps.
             enumerator.MoveNext();
-            var rr = enumerator.Current;
-            Log("\n***************** SendText Value To Send: " + rr);
-            Script.Application.SendText(Script, rr.ToString());
+            var value = enumerator.Current;
+            Log("\n***************** SendText Value To Send: " + value);
+            Script.Application.SendText(Script, value.ToString());
             return null;
         }
 

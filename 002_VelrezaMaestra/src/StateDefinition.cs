@@ -28,10 +28,10 @@ namespace Velreza.Maestra {
             // Passes each body step to the caller one at a time. A missing body or a null
             // enumerator yields nothing.
             if(Body!=null) {
-                var enu = Body.Evaluate();
-                if(enu!=null)
-                    while(enu.MoveNext()) {
-                        yield return enu.Current;
+                var steps = Body.Evaluate();
+                if(steps!=null)
+                    while(steps.MoveNext()) {
+                        yield return steps.Current;
                     }
             }
         }

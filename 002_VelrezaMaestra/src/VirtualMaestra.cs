@@ -58,7 +58,7 @@ namespace Velreza.Maestra
             // The worker drives the script's iterator one step at a time and moves incoming events
             // into scriptEvents between steps, so the script only sees events that arrive while it
             // is running.
-            Thread t = new Thread(() =>
+            Thread worker = new Thread(() =>
             {
                 try
                 {
@@ -109,7 +109,7 @@ namespace Velreza.Maestra
                 // pumping thread spin on it.
                 done = true;
             });
-            t.Start();
+            worker.Start();
 
             // pump the machine
             while (!done)
