@@ -69,8 +69,7 @@ namespace Velreza.Maestra
         {
             if (HasState(stateName))
             {
-                var result = States[stateName] as StateDefinition;
-                return result;
+                return States[stateName] as StateDefinition;
             }
 
             return null;
@@ -389,12 +388,12 @@ namespace Velreza.Maestra
                 Log("Procesing event: " + currentEvent + " BackLog: " + EventsToSend.Count);
 
                 // get current frame
-                Frame stateFrame = Stack.Peek();
-                if (stateFrame != null)
+                Frame currentFrame = Stack.Peek();
+                if (currentFrame != null)
                 {
                     // Look for events in the current state definition, then in the global frame.
                     bool matchFound = false;
-                    foreach (OnStatement eventHandler in stateFrame.EventHandlers.Concat(globalFrame.EventHandlers))
+                    foreach (OnStatement eventHandler in currentFrame.EventHandlers.Concat(globalFrame.EventHandlers))
                     {
                         if (!currentEvent.Matches(eventHandler.Predicate))
                         {
@@ -420,12 +419,12 @@ namespace Velreza.Maestra
                     if (!matchFound)
                     {
                         // Print the handlers being waited on only once
-                        if (!printed && stateFrame.EventHandlers.Count > 0)
+                        if (!printed && currentFrame.EventHandlers.Count > 0)
                         {
                             printed = true;
                             // CurrentState is null when no StateFrame has been pushed.
                             LogInfo("State: " + (CurrentState != null ? CurrentState.Name : "none"));
-                            foreach (OnStatement stmt in stateFrame.EventHandlers)
+                            foreach (OnStatement stmt in currentFrame.EventHandlers)
                             {
                                 LogInfo("---->>> Waiting on: " + stmt);
                             }
@@ -479,8 +478,6 @@ namespace Velreza.Maestra
 
         public void PrintStack()
         {
-            int i = 0;
-
             string prefix = "";
             foreach (var stackFrame in Stack)
             {
