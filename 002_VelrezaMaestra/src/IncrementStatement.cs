@@ -50,7 +50,7 @@ namespace Velreza.Maestra
                 if (originalValue == null)
                 {
                     Script.SetValueForId(VarName, value);
-                    yield break; ;
+                    yield break;
                 }
                 // The result keeps the type of the original variable.
                 switch (originalValue.Type)

@@ -4,10 +4,10 @@ namespace Velreza.Maestra
     {
         And,
         Or,
+        Not,
         /// <summary>
         /// None stands for no logical operator.
         /// </summary>
-        Not,
         None
     }
 }

@@ -18,12 +18,12 @@ namespace Velreza.Maestra
             List<OnStatement> entries = List.FindAll(stmt => stmt.Predicate.Type == EventPredicateType.Entry);
             if(entries != null && entries.Count > 1){
                 res = false;
-                errors.Add(new ParseError( TreeNode, string.Format("More than one entry transition defined. Only one allowed.")));
+                errors.Add(new ParseError( TreeNode, "More than one entry transition defined. Only one allowed."));
             }
             entries = List.FindAll(stmt => stmt.Predicate.Type == EventPredicateType.Exit);
             if(entries != null && entries.Count > 1){
                 res = false;
-                errors.Add(new ParseError( TreeNode, string.Format("More than one exit transition defined. Only one allowed.")));
+                errors.Add(new ParseError( TreeNode, "More than one exit transition defined. Only one allowed."));
             }
 
             // The base check still runs after a duplicate is found, so every error reaches the
